@@ -20,27 +20,26 @@ public class Check1 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Only the first match in this else-if chain is handled each frame, in this order. An
-        // object counts as down when its Rigidbody is gone.
+        // An object counts as down when its Rigidbody is gone.
         if (enemy1.GetComponent<Rigidbody>() == null)
         {
             enemy1.SetActive(false);
 
         }
-        else if (enemy2.GetComponent<Rigidbody>() == null)
+        if (enemy2.GetComponent<Rigidbody>() == null)
         {
             enemy2.SetActive(false);
         }
-        else if (enemy3.GetComponent<Rigidbody>() == null)
+        if (enemy3.GetComponent<Rigidbody>() == null)
         {
             enemy3.SetActive(false);
         }
-        else if (player.GetComponent<Rigidbody>() == null)
+        if (player.GetComponent<Rigidbody>() == null)
         {
             player.SetActive(false);
             Invoke("youLose", 2f);
         }
-        // The win check runs apart from the chain above and uses active state, so any way an enemy
+        // The win check runs apart from the checks above and uses active state, so any way an enemy
         // gets hidden counts.
         if (!enemy1.activeInHierarchy && !enemy2.activeInHierarchy && !enemy3.activeInHierarchy){
             Invoke("youWin", 2f);

@@ -17,11 +17,13 @@ public class ScriptTests
         }
     }
 
-    [Fact]
-    public void DeathTakesAnEnemyDownAndCheckLosesWhenThePlayerIsDownBeforeTheOtherEnemy()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void DeathTakesAnEnemyDownAndCheckLosesWhenThePlayerIsDownBeforeTheOtherEnemy(bool three)
     {
-        var check = Program.Level<Check>();
-        var enemy = check.enemy1;
+        dynamic check = three ? Program.Level<Check1>() : Program.Level<Check>();
+        GameObject enemy = check.enemy1;
         Engine.Play(0.1f);
         enemy.GetComponent<Death>().EDeath();
         Assert.Equal(new Vector3(0, 0, 50), enemy.GetComponent<Rigidbody>().force);
