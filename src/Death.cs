@@ -31,10 +31,10 @@ public class Death : MonoBehaviour {
         capsule.enabled = false;
         GetComponent<bl_MiniMapItem>().DestroyItem(icon);
         // Hides the enemy object two seconds later, leaving time for the death animation to play.
-        Invoke("deadBitch", 2f);
+        Invoke("hideEnemy", 2f);
         nav.enabled = false;
     }
-     void deadBitch () { 
+     void hideEnemy () { 
         enemy.SetActive(false);
     }
 }
