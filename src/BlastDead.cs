@@ -18,9 +18,9 @@ public class BlastDead : MonoBehaviour
         
     }
 
-    private void OnTriggerEnter(Collider dead)
+    private void OnTriggerEnter(Collider other)
     {
-        if (dead.gameObject.tag == "Boss" || dead.gameObject.tag == "gola")
+        if (other.gameObject.tag == "Boss" || other.gameObject.tag == "gola")
         {
             Debug.Log("Blast");
             anim.Play("EDEATH");
